@@ -75,7 +75,6 @@ namespace Converter.BusinessObjects
 			this.AcceptButton = this.buttonOK;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(354, 107);
 			this.ControlBox = false;
 			this.Controls.Add(this.labelName);
 			this.Controls.Add(this.textBoxName);
@@ -85,6 +84,9 @@ namespace Converter.BusinessObjects
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Rename Table";
+			// Set after Text, since Mono keeps the outer size and takes the title bar from the
+			// client area when a form without a control box gets its Text.
+			this.ClientSize = new System.Drawing.Size(354, 107);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -141,9 +141,15 @@ namespace Converter.Tests
 
 		private void timer_Tick(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.FormCollection forms = System.Windows.Forms.Application.OpenForms;
-			System.Windows.Forms.Form top = forms.Count > 0 ? forms[forms.Count - 1] : null;
-			if (top == null || top == this.Form || !top.Visible)
+			System.Windows.Forms.Form top = null;
+			foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+			{
+				if (form != this.Form && form.Visible)
+				{
+					top = form;
+				}
+			}
+			if (top == null)
 			{
 				return;
 			}
@@ -152,7 +158,9 @@ namespace Converter.Tests
 			if (top is Converter.BusinessObjects.RenameForm && this.RenameAnswers.Count > 0)
 			{
 				top.Controls.Find("textBoxName", true)[0].Text = this.RenameAnswers.Dequeue();
-				((System.Windows.Forms.Button)top.Controls.Find("buttonOK", true)[0]).PerformClick();
+				// Clicked after this tick, since the timer does not tick again inside its own handler
+				// and OK may open a message box.
+				top.BeginInvoke(new System.Action(((System.Windows.Forms.Button)top.Controls.Find("buttonOK", true)[0]).PerformClick));
 			}
 			else
 			{
