@@ -10,11 +10,8 @@ namespace Converter.Tests
 				System.IO.File.WriteAllText(wizard.Path("people.csv"), "Name,City\nAnn,\"Oslo, NO\"\nBob,\n");
 				System.IO.File.WriteAllText(wizard.Path("scores.csv"), "Id,Score\n1,5\n");
 				System.IO.File.WriteAllText(wizard.Path("notes.txt"), "A,B\n1,2\n");
-				wizard.OpenTables("radioButtonCSV", "", "");
 				wizard.Find<System.Windows.Forms.TextBox>("textBoxDelimeter").Text = ",";
-				wizard.Find<System.Windows.Forms.TextBox>("textBoxInputFileName").Text = wizard.Path("people.csv");
-				wizard.Dialogs.Clear();
-				wizard.Click("buttonNext");
+				wizard.OpenTables("radioButtonCSV", wizard.Path("people.csv"));
 
 				Xunit.Assert.Equal(new[] { "people", "scores" }, SortedItems(wizard.Tables.CheckedItems));
 				Xunit.Assert.False(System.IO.File.Exists(wizard.Path("schema.ini")));
