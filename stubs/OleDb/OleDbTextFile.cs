@@ -19,12 +19,10 @@ namespace System.Data.OleDb
 				System.IO.Path.Combine(connection.DataSource, "schema.ini"), fileName);
 			string value;
 			// Format=CSVDelimited keeps the comma.
-			if (section.TryGetValue("Format", out value))
+			if (section.TryGetValue("Format", out value)
+				&& value.StartsWith("Delimited(", System.StringComparison.OrdinalIgnoreCase) && value.EndsWith(")"))
 			{
-				if (value.StartsWith("Delimited(", System.StringComparison.OrdinalIgnoreCase) && value.EndsWith(")"))
-				{
-					delimiter = value.Substring(10, value.Length - 11);
-				}
+				delimiter = value.Substring(10, value.Length - 11);
 			}
 			if (section.TryGetValue("ColNameHeader", out value))
 			{
@@ -67,13 +65,14 @@ namespace System.Data.OleDb
 			foreach (string rawLine in System.IO.File.ReadAllLines(schemaIni))
 			{
 				string line = rawLine.Trim();
+				int equals = line.IndexOf('=');
 				if (line.StartsWith("[") && line.EndsWith("]"))
 				{
 					inSection = line.Substring(1, line.Length - 2).Equals(fileName, System.StringComparison.OrdinalIgnoreCase);
 				}
-				else if (inSection && line.IndexOf('=') > 0)
+				else if (inSection && equals > 0)
 				{
-					section[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
+					section[line.Substring(0, equals).Trim()] = line.Substring(equals + 1).Trim();
 				}
 			}
 
