@@ -72,7 +72,7 @@ namespace Converter.BusinessObjects
 
 		/// <summary>
 		/// Reads one delimited file through the ACE text driver into a table named after the file.
-		/// Callers pass only paths whose extension is ".csv".
+		/// Callers pass only paths whose extension is ".csv" in any case.
 		/// </summary>
 		private void AddCsvTable(string csvPath)
 		{
@@ -555,14 +555,21 @@ namespace Converter.BusinessObjects
 
 							if (this.textBoxInputFileName.Text.Length > 0)
 							{
-								// Choosing one file imports every .csv file in its folder. The
-								// extension test is case-sensitive, so ".CSV" files are skipped.
-								string directory = System.IO.Path.GetDirectoryName(this.textBoxInputFileName.Text);
+								// Choosing one file imports every .csv file in its folder, whatever the
+								// case of the extension. A bare file name stands in the working directory.
+								string directory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(this.textBoxInputFileName.Text));
 								System.IO.DirectoryInfo di2 = new System.IO.DirectoryInfo(directory);
+
+								if (!di2.Exists)
+								{
+									System.Windows.Forms.MessageBox.Show(this, "File is not found!", "Open File",
+										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+									break;
+								}
 
 								foreach (System.IO.FileInfo fi in di2.GetFiles())
 								{
-									if (fi.Extension == ".csv")
+									if (string.Equals(fi.Extension, ".csv", System.StringComparison.OrdinalIgnoreCase))
 									{
 										this.AddCsvTable(fi.FullName);
 									}
@@ -578,14 +585,21 @@ namespace Converter.BusinessObjects
 						case InputFormats.dbf:
 							if (this.textBoxInputFileName.Text.Length > 0)
 							{
-								// Choosing one file imports every .dbf file in its folder, using
-								// the same case-sensitive extension test.
-								string directory = System.IO.Path.GetDirectoryName(this.textBoxInputFileName.Text);
+								// Choosing one file imports every .dbf file in its folder, in the
+								// same way as for CSV.
+								string directory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(this.textBoxInputFileName.Text));
 								System.IO.DirectoryInfo di2 = new System.IO.DirectoryInfo(directory);
+
+								if (!di2.Exists)
+								{
+									System.Windows.Forms.MessageBox.Show(this, "File is not found!", "Open File",
+										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+									break;
+								}
 
 								foreach (System.IO.FileInfo fi in di2.GetFiles())
 								{
-									if (fi.Extension == ".dbf")
+									if (string.Equals(fi.Extension, ".dbf", System.StringComparison.OrdinalIgnoreCase))
 									{
 										this.AddDbfTable(fi.FullName);
 									}
@@ -608,38 +622,48 @@ namespace Converter.BusinessObjects
 								xmlSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
 								xmlSettings.XmlResolver = null;
 
-								// The schema, when given, is read first so that ReadXml fills the
-								// tables and column types it declares.
-								if (this.textBoxInputFileNameSecond.Text.Length > 0)
+								// A file that is missing, locked or not valid XML is reported, and no
+								// table is listed.
+								try
 								{
-                                    using (System.IO.Stream xsdReader = System.IO.File.Open(this.textBoxInputFileNameSecond.Text, System.IO.FileMode.Open))
-                                    using (System.Xml.XmlReader xsdXmlReader = System.Xml.XmlReader.Create(xsdReader, xmlSettings))
-                                    {
-                                        tempDataset.ReadXmlSchema(xsdXmlReader);
-                                    }
+									// The schema, when given, is read first so that ReadXml fills the
+									// tables and column types it declares.
+									if (this.textBoxInputFileNameSecond.Text.Length > 0)
+									{
+										using (System.IO.Stream xsdReader = System.IO.File.Open(this.textBoxInputFileNameSecond.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+										using (System.Xml.XmlReader xsdXmlReader = System.Xml.XmlReader.Create(xsdReader, xmlSettings))
+										{
+											tempDataset.ReadXmlSchema(xsdXmlReader);
+										}
+									}
+
+									using (System.IO.Stream xmlReader = System.IO.File.Open(this.textBoxInputFileName.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+									using (System.Xml.XmlReader xmlXmlReader = System.Xml.XmlReader.Create(xmlReader, xmlSettings))
+									{
+										tempDataset.ReadXml(xmlXmlReader);
+									}
+
+									// If the file yields no tables, dataSet stays the empty one
+									// created above.
+									if (tempDataset.Tables.Count > 0)
+									{
+										this.dataSet = tempDataset;
+
+										foreach (System.Data.DataTable dataTable in this.dataSet.Tables)
+										{
+											this.listTables.Items.Add(dataTable.TableName);
+										}
+
+										for (int index = 0; index < this.listTables.Items.Count; index++)
+										{
+											this.listTables.SetItemChecked(index, true);
+										}
+									}
 								}
-
-                                using (System.IO.Stream xmlReader = System.IO.File.Open(this.textBoxInputFileName.Text, System.IO.FileMode.Open))
-                                using (System.Xml.XmlReader xmlXmlReader = System.Xml.XmlReader.Create(xmlReader, xmlSettings))
-                                {
-                                    tempDataset.ReadXml(xmlXmlReader);
-                                }
-
-                                // If the file yields no tables, dataSet stays the empty one
-                                // created above.
-                                if (tempDataset.Tables.Count > 0)
+								catch (System.Exception ex)
 								{
-									this.dataSet = tempDataset;
-
-									foreach (System.Data.DataTable dataTable in this.dataSet.Tables)
-									{
-										this.listTables.Items.Add(dataTable.TableName);
-									}
-
-									for (int index = 0; index < this.listTables.Items.Count; index++)
-									{
-										this.listTables.SetItemChecked(index, true);
-									}
+									System.Windows.Forms.MessageBox.Show(this, ex.Message, "Error",
+										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								}
 								tempDataset.Dispose();
 								tempDataset = null;

@@ -8,7 +8,7 @@ namespace Converter.Tests
 			WizardDriver.Run(delegate (WizardDriver wizard)
 			{
 				System.IO.File.WriteAllText(wizard.Path("people.csv"), "Name,City\nAnn,\"Oslo, NO\"\nBob,\n");
-				System.IO.File.WriteAllText(wizard.Path("scores.csv"), "Id,Score\n1,5\n");
+				System.IO.File.WriteAllText(wizard.Path("scores.CSV"), "Id,Score\n1,5\n");
 				System.IO.File.WriteAllText(wizard.Path("notes.txt"), "A,B\n1,2\n");
 				wizard.Find<System.Windows.Forms.TextBox>("textBoxDelimeter").Text = ",";
 				wizard.OpenTables("radioButtonCSV", wizard.Path("people.csv"));
@@ -27,9 +27,13 @@ namespace Converter.Tests
 				string schemaIni = wizard.Path("schema.ini");
 				System.IO.File.WriteAllText(schemaIni, "[people.csv]\nFormat=Delimited(|)\nColNameHeader=False\n");
 				System.IO.File.WriteAllText(wizard.Path("people.csv"), "Ann|Oslo, NO\n");
-				System.IO.File.Delete(wizard.Path("scores.csv"));
-				wizard.OpenTables("radioButtonCSV", wizard.Path("people.csv"));
+				System.IO.File.Delete(wizard.Path("scores.CSV"));
+				// A bare file name stands in the working directory.
+				string workingDirectory = System.Environment.CurrentDirectory;
+				System.Environment.CurrentDirectory = wizard.Folder;
+				wizard.OpenTables("radioButtonCSV", "people.csv");
 				people = wizard.Finish().Tables["people"];
+				System.Environment.CurrentDirectory = workingDirectory;
 				Xunit.Assert.Equal("F2", people.Columns[1].ColumnName);
 				Xunit.Assert.Equal("Oslo, NO", people.Rows[0][1]);
 				Xunit.Assert.True(System.IO.File.Exists(schemaIni));
@@ -46,7 +50,7 @@ namespace Converter.Tests
 					new[] { " ", "Ann", "12.5", "20260105", "T" },
 					new[] { "*", "Gone", "1", "20260101", "F" },
 					new[] { " ", "Bob", "", "", "?" });
-				WriteDbf(wizard.Path("items.dbf"), new[] { "CODE C 4" }, new[] { " ", "X1" });
+				WriteDbf(wizard.Path("items.DBF"), new[] { "CODE C 4" }, new[] { " ", "X1" });
 				wizard.OpenTables("radioButtonDBF", wizard.Path("orders.dbf"));
 
 				Xunit.Assert.Equal(new[] { "items", "orders" }, SortedItems(wizard.Tables.CheckedItems));
@@ -56,6 +60,9 @@ namespace Converter.Tests
 				Xunit.Assert.Equal(new object[] { "Ann", 12.5, new System.DateTime(2026, 1, 5), true }, orders.Rows[0].ItemArray);
 				Xunit.Assert.Equal(new object[] { "Bob", System.DBNull.Value, System.DBNull.Value, System.DBNull.Value }, orders.Rows[1].ItemArray);
 				Xunit.Assert.Equal("X1", written.Tables["items"].Rows[0]["CODE"]);
+
+				wizard.OpenTables("radioButtonDBF", wizard.Path("gone/orders.dbf"));
+				Xunit.Assert.Equal(new[] { "Open File" }, wizard.Dialogs);
 			});
 		}
 

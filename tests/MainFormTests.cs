@@ -49,6 +49,12 @@ namespace Converter.Tests
 				Xunit.Assert.Equal(2, customers.Rows.Count);
 				Xunit.Assert.Equal("Bob", customers.Rows[1]["Name"]);
 				Xunit.Assert.Empty(wizard.Dialogs);
+
+				// A file that is not valid XML is reported and lists no table.
+				System.IO.File.WriteAllText(wizard.Path("bad.xml"), "<Shop><Customers>");
+				wizard.OpenTables("radioButtonXML", wizard.Path("bad.xml"));
+				Xunit.Assert.Equal(new[] { "Error" }, wizard.Dialogs);
+				Xunit.Assert.Empty(wizard.Tables.Items);
 			});
 		}
 

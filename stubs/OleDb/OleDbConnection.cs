@@ -50,6 +50,26 @@ namespace System.Data.OleDb
 			return OleDbWorkbook.ListSheets(this.DataSource);
 		}
 
+		/// <summary>
+		/// The path of a file in the Data Source folder. As on Windows, a file whose name differs
+		/// only in case is found too.
+		/// </summary>
+		internal string FindFile(string fileName)
+		{
+			string path = System.IO.Path.Combine(this.DataSource, fileName);
+			if (!System.IO.File.Exists(path))
+			{
+				foreach (string other in System.IO.Directory.GetFiles(this.DataSource))
+				{
+					if (System.IO.Path.GetFileName(other).Equals(fileName, System.StringComparison.OrdinalIgnoreCase))
+					{
+						return other;
+					}
+				}
+			}
+			return path;
+		}
+
 		public void Dispose()
 		{
 		}

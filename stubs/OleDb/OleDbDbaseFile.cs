@@ -10,7 +10,7 @@ namespace System.Data.OleDb
 	{
 		internal static void Fill(OleDbConnection connection, string tableName, System.Data.DataTable table)
 		{
-			byte[] data = System.IO.File.ReadAllBytes(System.IO.Path.Combine(connection.DataSource, tableName + ".dbf"));
+			byte[] data = System.IO.File.ReadAllBytes(connection.FindFile(tableName + ".dbf"));
 			System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(1252);
 			int recordCount = System.BitConverter.ToInt32(data, 4);
 			int headerLength = System.BitConverter.ToUInt16(data, 8);

@@ -30,7 +30,7 @@ namespace System.Data.OleDb
 			}
 
 			using (Microsoft.VisualBasic.FileIO.TextFieldParser parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(
-				System.IO.Path.Combine(connection.DataSource, fileName)))
+				connection.FindFile(fileName)))
 			{
 				parser.SetDelimiters(delimiter);
 				parser.HasFieldsEnclosedInQuotes = true;
