@@ -78,7 +78,7 @@ namespace Converter.BusinessObjects
 		{
 			if (System.IO.File.Exists(csvPath))
 			{
-				bool erorr = false;
+				bool tableRead = false;
 				System.IO.FileInfo fi = new System.IO.FileInfo(csvPath);
 
 				System.Data.DataTable tableCsv = null;
@@ -122,7 +122,7 @@ namespace Converter.BusinessObjects
 
 					// Set only once Fill has returned, so the block below runs only for a table
 					// that was actually read.
-					erorr = true;
+					tableRead = true;
 				}
 				catch (System.Exception ex)
 				{
@@ -137,7 +137,7 @@ namespace Converter.BusinessObjects
 					System.IO.File.Delete(schemaIni);
 				}
 
-				if (erorr)
+				if (tableRead)
 				{
 					// A file that yields no columns is dropped without being listed.
 					if (tableCsv.Columns.Count == 0) return;
@@ -181,7 +181,7 @@ namespace Converter.BusinessObjects
 		{
 			if (System.IO.File.Exists(dbfPath))
 			{
-				bool erorr = false;
+				bool tableRead = false;
 				System.IO.FileInfo fi = new System.IO.FileInfo(dbfPath);
 
 				System.Data.DataTable tableDbf = null;
@@ -208,7 +208,7 @@ namespace Converter.BusinessObjects
 						}
 					}
 
-					erorr = true;
+					tableRead = true;
 				}
 				catch (System.Exception ex)
 				{
@@ -216,7 +216,7 @@ namespace Converter.BusinessObjects
 						System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				}
 
-				if (erorr)
+				if (tableRead)
 				{
 					if (tableDbf.Columns.Count == 0) return;
 
