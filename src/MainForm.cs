@@ -431,7 +431,7 @@ namespace Converter.BusinessObjects
 		/// Writes the checked tables to the output file, then returns to the first page whether the
 		/// write succeeded or not.
 		/// </summary>
-		private void stiWizard1_FinishClick(object sender, System.EventArgs e)
+		private void Wizard_FinishClick(object sender, System.EventArgs e)
 		{
 			if (textBoxOutputFileName.Text.Length <= 0)
 			{
@@ -845,7 +845,7 @@ namespace Converter.BusinessObjects
             this.Wizard.TreeProgressWidth = 100;
             this.Wizard.SelectedIndexChanged += new System.EventHandler(this.Wizard_SelectedIndexChanged);
             this.Wizard.CancelClick += new System.EventHandler(this.Wizard_CancelClick);
-            this.Wizard.FinishClick += new System.EventHandler(this.stiWizard1_FinishClick);
+            this.Wizard.FinishClick += new System.EventHandler(this.Wizard_FinishClick);
             // 
             // stiWizardPageStart
             // 
