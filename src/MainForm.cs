@@ -29,20 +29,20 @@ namespace Converter.BusinessObjects
 		private System.Windows.Forms.Button buttonUnCheckAll;
 		private System.Windows.Forms.Button buttonCheckAll;
 		internal System.Windows.Forms.CheckedListBox listTables;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox groupBoxInputFile;
 		private System.Windows.Forms.Panel panelSettings;
 		private System.Windows.Forms.TextBox textBoxDelimeter;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelDelimeter;
 		private System.Windows.Forms.Panel panelInputFileNameSecond;
-		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label labelInputFileNameSecond;
 		private System.Windows.Forms.Button buttonInputFileNameSecond;
 		private System.Windows.Forms.TextBox textBoxInputFileNameSecond;
 		private System.Windows.Forms.Panel panelInputFilename;
 		private System.Windows.Forms.Label labelInputFileNameOne;
 		private System.Windows.Forms.Button buttonInputFileName;
 		private System.Windows.Forms.TextBox textBoxInputFileName;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label labelOutputFileName;
+		private System.Windows.Forms.Label labelFinishText;
 		/// <summary>
 		/// Holds every table read from the input. It is replaced by a new DataSet each time the
 		/// tables page is entered, and on Finish its table names are matched against the checked
@@ -769,16 +769,16 @@ namespace Converter.BusinessObjects
             this.radioButtonXLSX = new System.Windows.Forms.RadioButton();
             this.radioButtonXML = new System.Windows.Forms.RadioButton();
             this.stiWizardPageInputFile = new Stimulsoft.BusinessObjects.StiWizardPage();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBoxInputFile = new System.Windows.Forms.GroupBox();
             this.panelSettings = new System.Windows.Forms.Panel();
             this.textBoxDelimeter = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelDelimeter = new System.Windows.Forms.Label();
             this.panelInputFilename = new System.Windows.Forms.Panel();
             this.labelInputFileNameOne = new System.Windows.Forms.Label();
             this.buttonInputFileName = new System.Windows.Forms.Button();
             this.textBoxInputFileName = new System.Windows.Forms.TextBox();
             this.panelInputFileNameSecond = new System.Windows.Forms.Panel();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelInputFileNameSecond = new System.Windows.Forms.Label();
             this.buttonInputFileNameSecond = new System.Windows.Forms.Button();
             this.textBoxInputFileNameSecond = new System.Windows.Forms.TextBox();
             this.stiWizardPageTables = new Stimulsoft.BusinessObjects.StiWizardPage();
@@ -788,8 +788,8 @@ namespace Converter.BusinessObjects
             this.listTables = new System.Windows.Forms.CheckedListBox();
             this.stiWizardPageOutputFiles = new Stimulsoft.BusinessObjects.StiWizardPage();
             this.groupBoxOutputFileName = new System.Windows.Forms.GroupBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelFinishText = new System.Windows.Forms.Label();
+            this.labelOutputFileName = new System.Windows.Forms.Label();
             this.buttonOutputFileName = new System.Windows.Forms.Button();
             this.textBoxOutputFileName = new System.Windows.Forms.TextBox();
             this.Wizard.SuspendLayout();
@@ -798,7 +798,7 @@ namespace Converter.BusinessObjects
             this.stiWizardPageFormats.SuspendLayout();
             this.groupBoxInputFormat.SuspendLayout();
             this.stiWizardPageInputFile.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxInputFile.SuspendLayout();
             this.panelSettings.SuspendLayout();
             this.panelInputFilename.SuspendLayout();
             this.panelInputFileNameSecond.SuspendLayout();
@@ -965,7 +965,7 @@ namespace Converter.BusinessObjects
             // 
             // stiWizardPageInputFile
             // 
-            this.stiWizardPageInputFile.Controls.Add(this.groupBox1);
+            this.stiWizardPageInputFile.Controls.Add(this.groupBoxInputFile);
             this.stiWizardPageInputFile.Dock = System.Windows.Forms.DockStyle.Fill;
             this.stiWizardPageInputFile.Location = new System.Drawing.Point(100, 0);
             this.stiWizardPageInputFile.Name = "stiWizardPageInputFile";
@@ -975,22 +975,22 @@ namespace Converter.BusinessObjects
             this.stiWizardPageInputFile.Text = "Data Files";
             this.stiWizardPageInputFile.Visible = false;
             // 
-            // groupBox1
+            // groupBoxInputFile
             // 
-            this.groupBox1.Controls.Add(this.panelSettings);
-            this.groupBox1.Controls.Add(this.panelInputFilename);
-            this.groupBox1.Controls.Add(this.panelInputFileNameSecond);
-            this.groupBox1.Location = new System.Drawing.Point(5, 5);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(503, 288);
-            this.groupBox1.TabIndex = 6;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Data Files";
+            this.groupBoxInputFile.Controls.Add(this.panelSettings);
+            this.groupBoxInputFile.Controls.Add(this.panelInputFilename);
+            this.groupBoxInputFile.Controls.Add(this.panelInputFileNameSecond);
+            this.groupBoxInputFile.Location = new System.Drawing.Point(5, 5);
+            this.groupBoxInputFile.Name = "groupBoxInputFile";
+            this.groupBoxInputFile.Size = new System.Drawing.Size(503, 288);
+            this.groupBoxInputFile.TabIndex = 6;
+            this.groupBoxInputFile.TabStop = false;
+            this.groupBoxInputFile.Text = "Data Files";
             // 
             // panelSettings
             // 
             this.panelSettings.Controls.Add(this.textBoxDelimeter);
-            this.panelSettings.Controls.Add(this.label1);
+            this.panelSettings.Controls.Add(this.labelDelimeter);
             this.panelSettings.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelSettings.Location = new System.Drawing.Point(3, 80);
             this.panelSettings.Name = "panelSettings";
@@ -1007,14 +1007,14 @@ namespace Converter.BusinessObjects
             this.textBoxDelimeter.TabIndex = 5;
             this.textBoxDelimeter.Text = ";";
             // 
-            // label1
+            // labelDelimeter
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(4, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(54, 13);
-            this.label1.TabIndex = 4;
-            this.label1.Text = "Delimeter:";
+            this.labelDelimeter.AutoSize = true;
+            this.labelDelimeter.Location = new System.Drawing.Point(4, 9);
+            this.labelDelimeter.Name = "labelDelimeter";
+            this.labelDelimeter.Size = new System.Drawing.Size(54, 13);
+            this.labelDelimeter.TabIndex = 4;
+            this.labelDelimeter.Text = "Delimeter:";
             // 
             // panelInputFilename
             // 
@@ -1054,7 +1054,7 @@ namespace Converter.BusinessObjects
             // 
             // panelInputFileNameSecond
             // 
-            this.panelInputFileNameSecond.Controls.Add(this.label3);
+            this.panelInputFileNameSecond.Controls.Add(this.labelInputFileNameSecond);
             this.panelInputFileNameSecond.Controls.Add(this.buttonInputFileNameSecond);
             this.panelInputFileNameSecond.Controls.Add(this.textBoxInputFileNameSecond);
             this.panelInputFileNameSecond.Dock = System.Windows.Forms.DockStyle.Top;
@@ -1063,13 +1063,13 @@ namespace Converter.BusinessObjects
             this.panelInputFileNameSecond.Size = new System.Drawing.Size(497, 32);
             this.panelInputFileNameSecond.TabIndex = 1;
             // 
-            // label3
+            // labelInputFileNameSecond
             // 
-            this.label3.Location = new System.Drawing.Point(4, 9);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(174, 12);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "XSD Schema Path:";
+            this.labelInputFileNameSecond.Location = new System.Drawing.Point(4, 9);
+            this.labelInputFileNameSecond.Name = "labelInputFileNameSecond";
+            this.labelInputFileNameSecond.Size = new System.Drawing.Size(174, 12);
+            this.labelInputFileNameSecond.TabIndex = 4;
+            this.labelInputFileNameSecond.Text = "XSD Schema Path:";
             // 
             // buttonInputFileNameSecond
             // 
@@ -1155,8 +1155,8 @@ namespace Converter.BusinessObjects
             // 
             // groupBoxOutputFileName
             // 
-            this.groupBoxOutputFileName.Controls.Add(this.label4);
-            this.groupBoxOutputFileName.Controls.Add(this.label2);
+            this.groupBoxOutputFileName.Controls.Add(this.labelFinishText);
+            this.groupBoxOutputFileName.Controls.Add(this.labelOutputFileName);
             this.groupBoxOutputFileName.Controls.Add(this.buttonOutputFileName);
             this.groupBoxOutputFileName.Controls.Add(this.textBoxOutputFileName);
             this.groupBoxOutputFileName.Location = new System.Drawing.Point(5, 5);
@@ -1166,23 +1166,23 @@ namespace Converter.BusinessObjects
             this.groupBoxOutputFileName.TabStop = false;
             this.groupBoxOutputFileName.Text = "Finish";
             // 
-            // label4
+            // labelFinishText
             // 
-            this.label4.Location = new System.Drawing.Point(121, 92);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(255, 145);
-            this.label4.TabIndex = 6;
-            this.label4.Text = "Press Finish to save data and go to start page\r\nor Exit to exit the program";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelFinishText.Location = new System.Drawing.Point(121, 92);
+            this.labelFinishText.Name = "labelFinishText";
+            this.labelFinishText.Size = new System.Drawing.Size(255, 145);
+            this.labelFinishText.TabIndex = 6;
+            this.labelFinishText.Text = "Press Finish to save data and go to start page\r\nor Exit to exit the program";
+            this.labelFinishText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label2
+            // labelOutputFileName
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(7, 25);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(165, 13);
-            this.label2.TabIndex = 5;
-            this.label2.Text = "Output Business Object File Path:";
+            this.labelOutputFileName.AutoSize = true;
+            this.labelOutputFileName.Location = new System.Drawing.Point(7, 25);
+            this.labelOutputFileName.Name = "labelOutputFileName";
+            this.labelOutputFileName.Size = new System.Drawing.Size(165, 13);
+            this.labelOutputFileName.TabIndex = 5;
+            this.labelOutputFileName.Text = "Output Business Object File Path:";
             // 
             // buttonOutputFileName
             // 
@@ -1221,7 +1221,7 @@ namespace Converter.BusinessObjects
             this.groupBoxInputFormat.ResumeLayout(false);
             this.groupBoxInputFormat.PerformLayout();
             this.stiWizardPageInputFile.ResumeLayout(false);
-            this.groupBox1.ResumeLayout(false);
+            this.groupBoxInputFile.ResumeLayout(false);
             this.panelSettings.ResumeLayout(false);
             this.panelSettings.PerformLayout();
             this.panelInputFilename.ResumeLayout(false);
