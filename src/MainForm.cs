@@ -558,16 +558,16 @@ namespace Converter.BusinessObjects
 								// Choosing one file imports every .csv file in its folder, whatever the
 								// case of the extension. A bare file name stands in the working directory.
 								string directory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(this.textBoxInputFileName.Text));
-								System.IO.DirectoryInfo di2 = new System.IO.DirectoryInfo(directory);
+								System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(directory);
 
-								if (!di2.Exists)
+								if (!di.Exists)
 								{
 									System.Windows.Forms.MessageBox.Show(this, "File is not found!", "Open File",
 										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 									break;
 								}
 
-								foreach (System.IO.FileInfo fi in di2.GetFiles())
+								foreach (System.IO.FileInfo fi in di.GetFiles())
 								{
 									if (string.Equals(fi.Extension, ".csv", System.StringComparison.OrdinalIgnoreCase))
 									{
@@ -588,16 +588,16 @@ namespace Converter.BusinessObjects
 								// Choosing one file imports every .dbf file in its folder, in the
 								// same way as for CSV.
 								string directory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(this.textBoxInputFileName.Text));
-								System.IO.DirectoryInfo di2 = new System.IO.DirectoryInfo(directory);
+								System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(directory);
 
-								if (!di2.Exists)
+								if (!di.Exists)
 								{
 									System.Windows.Forms.MessageBox.Show(this, "File is not found!", "Open File",
 										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 									break;
 								}
 
-								foreach (System.IO.FileInfo fi in di2.GetFiles())
+								foreach (System.IO.FileInfo fi in di.GetFiles())
 								{
 									if (string.Equals(fi.Extension, ".dbf", System.StringComparison.OrdinalIgnoreCase))
 									{
