@@ -630,17 +630,17 @@ namespace Converter.BusinessObjects
 									// tables and column types it declares.
 									if (this.textBoxInputFileNameSecond.Text.Length > 0)
 									{
-										using (System.IO.Stream xsdReader = System.IO.File.Open(this.textBoxInputFileNameSecond.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
-										using (System.Xml.XmlReader xsdXmlReader = System.Xml.XmlReader.Create(xsdReader, xmlSettings))
+										using (System.IO.Stream xsdStream = System.IO.File.Open(this.textBoxInputFileNameSecond.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+										using (System.Xml.XmlReader xsdReader = System.Xml.XmlReader.Create(xsdStream, xmlSettings))
 										{
-											tempDataset.ReadXmlSchema(xsdXmlReader);
+											tempDataset.ReadXmlSchema(xsdReader);
 										}
 									}
 
-									using (System.IO.Stream xmlReader = System.IO.File.Open(this.textBoxInputFileName.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
-									using (System.Xml.XmlReader xmlXmlReader = System.Xml.XmlReader.Create(xmlReader, xmlSettings))
+									using (System.IO.Stream xmlStream = System.IO.File.Open(this.textBoxInputFileName.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+									using (System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(xmlStream, xmlSettings))
 									{
-										tempDataset.ReadXml(xmlXmlReader);
+										tempDataset.ReadXml(xmlReader);
 									}
 
 									// If the file yields no tables, dataSet stays the empty one
