@@ -285,8 +285,6 @@ namespace Converter.BusinessObjects
 						{
 							if (this.listTables.GetItemChecked(index))
 							{
-								System.Data.DataTable tableXls = new System.Data.DataTable();
-
 								using (System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand())
 								{
                                     string tableName = this.listTables.Items[index] as string;
@@ -295,7 +293,7 @@ namespace Converter.BusinessObjects
 
 									using (System.Data.OleDb.OleDbDataAdapter adp = new System.Data.OleDb.OleDbDataAdapter(cmd))
 									{
-										tableXls = new System.Data.DataTable(tableName);
+										System.Data.DataTable tableXls = new System.Data.DataTable(tableName);
 										adp.Fill(tableXls);
 
 										if (tableXls.Columns.Count > 0)
@@ -449,8 +447,7 @@ namespace Converter.BusinessObjects
 					// Tables are matched to list items by name.
 					if (this.listTables.CheckedItems.Contains(this.dataSet.Tables[index].TableName))
 					{
-						System.Data.DataTable dataTable = this.dataSet.Tables[index].Copy();
-						tempDataSet.Tables.Add(dataTable);
+						tempDataSet.Tables.Add(this.dataSet.Tables[index].Copy());
 					}
 				}
 
@@ -463,8 +460,6 @@ namespace Converter.BusinessObjects
 					{
 						writer.Write(dataSetText);
 					}
-
-					dataSetText = null;
 				}
 				catch (System.IO.IOException ex)
 				{
@@ -666,7 +661,6 @@ namespace Converter.BusinessObjects
 										System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								}
 								tempDataset.Dispose();
-								tempDataset = null;
 								break;
 							}
 							this.Wizard.SelectedIndex = 2;
